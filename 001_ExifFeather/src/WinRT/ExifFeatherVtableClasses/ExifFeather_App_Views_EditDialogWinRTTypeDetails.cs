@@ -1,0 +1,61 @@
+namespace WinRT.ExifFeatherVtableClasses
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Interfaces native XAML may call back on the edit dialog; it derives through ContentControl,
+    /// hence that entry in place of a page's.
+    /// </summary>
+    internal sealed class ExifFeather_App_Views_EditDialogWinRTTypeDetails : global::WinRT.IWinRTExposedTypeDetails
+    {
+        public System.Runtime.InteropServices.ComWrappers.ComInterfaceEntry[] GetExposedInterfaces()
+        {
+            return new System.Runtime.InteropServices.ComWrappers.ComInterfaceEntry[]
+            {
+                new System.Runtime.InteropServices.ComWrappers.ComInterfaceEntry
+                        {
+                            // The override entries mirror the class chain from UIElement through
+                            // ContentControl, and IComponentConnector lets compiled markup connect
+                            // named elements and events.
+                            IID = ABI.Microsoft.UI.Xaml.IUIElementOverridesMethods.IID,
+                            Vtable = ABI.Microsoft.UI.Xaml.IUIElementOverridesMethods.AbiToProjectionVftablePtr
+                        },
+                new System.Runtime.InteropServices.ComWrappers.ComInterfaceEntry
+                        {
+                            IID = ABI.Microsoft.UI.Composition.IAnimationObjectMethods.IID,
+                            Vtable = ABI.Microsoft.UI.Composition.IAnimationObjectMethods.AbiToProjectionVftablePtr
+                        },
+                new System.Runtime.InteropServices.ComWrappers.ComInterfaceEntry
+                        {
+                            IID = ABI.Microsoft.UI.Composition.IVisualElementMethods.IID,
+                            Vtable = ABI.Microsoft.UI.Composition.IVisualElementMethods.AbiToProjectionVftablePtr
+                        },
+                new System.Runtime.InteropServices.ComWrappers.ComInterfaceEntry
+                        {
+                            IID = ABI.Microsoft.UI.Composition.IVisualElement2Methods.IID,
+                            Vtable = ABI.Microsoft.UI.Composition.IVisualElement2Methods.AbiToProjectionVftablePtr
+                        },
+                new System.Runtime.InteropServices.ComWrappers.ComInterfaceEntry
+                        {
+                            IID = ABI.Microsoft.UI.Xaml.IFrameworkElementOverridesMethods.IID,
+                            Vtable = ABI.Microsoft.UI.Xaml.IFrameworkElementOverridesMethods.AbiToProjectionVftablePtr
+                        },
+                new System.Runtime.InteropServices.ComWrappers.ComInterfaceEntry
+                        {
+                            IID = ABI.Microsoft.UI.Xaml.Controls.IControlOverridesMethods.IID,
+                            Vtable = ABI.Microsoft.UI.Xaml.Controls.IControlOverridesMethods.AbiToProjectionVftablePtr
+                        },
+                new System.Runtime.InteropServices.ComWrappers.ComInterfaceEntry
+                        {
+                            IID = ABI.Microsoft.UI.Xaml.Controls.IContentControlOverridesMethods.IID,
+                            Vtable = ABI.Microsoft.UI.Xaml.Controls.IContentControlOverridesMethods.AbiToProjectionVftablePtr
+                        },
+                new System.Runtime.InteropServices.ComWrappers.ComInterfaceEntry
+                        {
+                            IID = ABI.Microsoft.UI.Xaml.Markup.IComponentConnectorMethods.IID,
+                            Vtable = ABI.Microsoft.UI.Xaml.Markup.IComponentConnectorMethods.AbiToProjectionVftablePtr
+                        }
+            };
+        }
+    }
+}
