@@ -553,7 +553,8 @@ public sealed class MetadataService : IDisposable
     private static string TranslateError(string e)
     {
         if (e.Contains("not a valid", StringComparison.OrdinalIgnoreCase)
-            || e.Contains("Unknown file type", StringComparison.OrdinalIgnoreCase))
+            || e.Contains("Unknown file type", StringComparison.OrdinalIgnoreCase)
+            || e.Contains("File format error", StringComparison.OrdinalIgnoreCase))
             return L.T("Fichier image invalide ou endommagé.");
         if (e.Contains("Writing of", StringComparison.OrdinalIgnoreCase)
             && e.Contains("not supported", StringComparison.OrdinalIgnoreCase))
