@@ -14,8 +14,8 @@ public sealed partial class StartupPage : Page
     }
 
     /// <summary>
-    /// Runs the local check first and goes online only when it fails, so a valid, grace or
-    /// bridge-pending token starts without network.
+    /// Runs the local check first and goes online only when it fails, so a valid token starts
+    /// without network.
     /// </summary>
     protected override async void OnNavigatedTo(Microsoft.UI.Xaml.Navigation.NavigationEventArgs e)
     {
@@ -26,7 +26,7 @@ public sealed partial class StartupPage : Page
         var check = await System.Threading.Tasks.Task.Run(() => AppServices.License.CheckLocal());
         AppServices.Log($"Démarrage : licence {check}");
 
-        if (check == TokenCheck.Valid || check == TokenCheck.Grace || check == TokenCheck.BridgePending)
+        if (check == TokenCheck.Valid)
         {
             App.MainWindow?.GoTo(typeof(ShellPage));
             return;

@@ -193,7 +193,7 @@ namespace ExifFeather.App.Views
             {
                 1 => OutputMode.Folder,
                 2 => OutputMode.Overwrite,
-                _ => OutputMode.Copy
+                _ => OutputMode.CopyWithSuffix
             };
             _settings.Save();
             UpdateOutputUi();
@@ -714,7 +714,7 @@ namespace ExifFeather.App.Views
                     item.StatusText = L.T("Traitement…");
 
                     ProcessResult result = await AppServices.Metadata.ProcessAsync(item.Path, clean, edit, output);
-                    item.Status = result.Success ? ItemStatus.Done : ItemStatus.Failed;
+                    item.Status = result.Success ? ItemStatus.Done : ItemStatus.Error;
                     item.StatusText = result.Message;
                     if (result.Success && result.OutputPath != null)
                     {
