@@ -100,7 +100,7 @@ public static class AppServices
         try
         {
             // On success the process ends inside this call; any return is a failure reason.
-            AppRestartFailureReason reason = AppInstance.Restart("");
+            var reason = AppInstance.Restart("");
             Log($"Redémarrage impossible : {reason}");
         }
         catch (Exception ex)
