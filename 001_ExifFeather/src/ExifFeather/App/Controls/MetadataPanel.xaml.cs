@@ -135,6 +135,100 @@ namespace ExifFeather.App.Controls
             Render(meta, item.Category);
         }
 
+        /// <summary>Remplit le résumé et les deux listes « Tout voir » avec les métadonnées lues.</summary>
+        private void Render(ImageMetadata meta, FormatCategory category)
+        {
+            int count = meta.Tags.Count, sensitive = meta.SensitiveCount;
+            if (meta.Error != null) SetState(L.T("Illisible"), "MutedBrush", "NeutralBgBrush");
+            else if (count == 0) SetState(L.T("Propre"), "GreenBrush", "GreenBgBrush");
+            else if (sensitive > 0) SetState(L.T("{n} sensible(s)", ("n", sensitive)), "RedBrush", "RoseBgBrush");
+            else SetState(L.T("{n} métadonnée(s)", ("n", count)), "BlueBrush", "BlueBgBrush");
+
+            // The read error wins over the tool's warning, which wins over the format's own note.
+            string? note = MediaFormats.CategoryNote(category);
+            (NoteBar.Severity, NoteBar.Title, NoteBar.Message) =
+                meta.Error != null ? (InfoBarSeverity.Error, L.T("Lecture impossible"), meta.Error)
+                : meta.Warning != null ? (InfoBarSeverity.Warning, "", meta.Warning)
+                : (InfoBarSeverity.Informational, "", note ?? "");
+            NoteBar.IsOpen = meta.Error != null || meta.Warning != null || note != null;
+
+            CleanText.Text = count == 0
+                ? L.T("Aucune métadonnée : ce fichier est propre.")
+                : L.T("{n} métadonnées, dont {s} sensible(s)", ("n", count), ("s", sensitive));
+            RiskList.ItemsSource = meta.Tags.GroupBy(t => t.Sensitivity)
+                .OrderBy(g => MetadataService.Rank(g.Key))
+                .Select(g =>
+                {
+                    var (glyph, label, hint) = Risk(g.Key);
+                    var (fg, bg) = RiskRow.BrushKeys(g.Key);
+                    return new RiskRow(glyph, ImageItem.Brand(fg), ImageItem.Brand(bg), g.Count().ToString(), label, hint);
+                })
+                .ToList();
+
+            var ai = meta.AiCount > 0 ? Rows(
+                (L.T("Généré par IA"), meta.DeclaredAi ? L.T("Oui, déclaré dans les métadonnées") : L.T("Non déclaré")),
+                (L.T("Certificat d'origine (C2PA)"), meta.HasC2pa ? L.T("Présent") : L.T("Non")),
+                (L.T("Outil"), AiTool(meta) ?? ""),
+                (L.T("Prompt"), AiPrompt(meta) ?? "")) : new List<InfoRow>();
+            Fill(AiSection, AiList, ai);
+
+            var gps = meta.Location;
+            GpsSection.Visibility = gps is null ? Microsoft.UI.Xaml.Visibility.Collapsed : Microsoft.UI.Xaml.Visibility.Visible;
+            if (gps is { } point)
+                GpsText.Text = point.Altitude is double alt
+                    ? point.Decimal + Environment.NewLine + L.T("Altitude : {a} m", ("a", Math.Round(alt, 1)))
+                    : point.Decimal;
+
+            Fill(ShotSection, ShotList, Rows(
+                (L.T("Appareil"), Camera(meta) ?? ""),
+                (L.T("Objectif"), meta.Get("LensModel", "Lens", "LensInfo") ?? ""),
+                (L.T("Exposition"), Exposure(meta) ?? ""),
+                (L.T("Focale"), meta.Get("FocalLength") ?? ""),
+                (L.T("Flash"), meta.Get("Flash") ?? ""),
+                (L.T("Date de prise de vue"), FormatDate(meta.Find("DateTimeOriginal", "CreateDate", "MediaCreateDate")?.Value) ?? ""),
+                (L.T("Dimensions"), Dimensions(meta) ?? ""),
+                (L.T("Logiciel"), meta.Get("Software", "CreatorTool", "Producer") ?? "")));
+            Fill(PeopleSection, PeopleList, Rows(
+                (L.T("Auteur"), meta.Get("Artist", "Creator", "By-line", "XPAuthor", "Author") ?? ""),
+                (L.T("Copyright"), meta.Get("Copyright", "Rights", "CopyrightNotice") ?? ""),
+                (L.T("Propriétaire"), meta.Get("OwnerName", "CameraOwnerName", "Owner") ?? ""),
+                (L.T("Titre"), meta.Get("Title", "ObjectName", "XPTitle") ?? ""),
+                (L.T("Description"), meta.Get("ImageDescription", "Description", "Caption-Abstract") ?? ""),
+                (L.T("Mots-clés"), meta.Get("Keywords", "Subject", "XPKeywords") ?? ""),
+                (L.T("Commentaire"), meta.Get("UserComment", "XPComment", "Comment") ?? "")));
+            Fill(FileSection, FileList, Rows(
+                (L.T("Nom"), meta.Get("FileName") ?? Path.GetFileName(meta.Path)),
+                (L.T("Dossier"), meta.Get("Directory") ?? Path.GetDirectoryName(meta.Path) ?? ""),
+                (L.T("Taille"), meta.Get("FileSize") ?? ""),
+                (L.T("Type"), meta.Get("FileType") ?? ""),
+                (L.T("Modifié le"), FormatDate(meta.Find("FileModifyDate")?.Value) ?? ""),
+                (L.T("Durée"), meta.Get("Duration") ?? "")));
+
+            _tagRows = MetadataExport.Ordered(meta.Tags).Select(t => new TagRow(t)).ToList();
+            _infoRows = MetadataExport.Ordered(meta.Info).Select(t => new TagRow(t)).ToList();
+            ApplyFilter();
+            UpdateTabs();
+        }
+
+        /// <summary>Shows a section with its rows, or hides it when it has none.</summary>
+        private static void Fill(FrameworkElement section, ItemsRepeater list, List<InfoRow> rows)
+        {
+            list.ItemsSource = rows;
+            section.Visibility = rows.Count > 0 ? Microsoft.UI.Xaml.Visibility.Visible : Microsoft.UI.Xaml.Visibility.Collapsed;
+        }
+
+        /// <summary>Icône, libellé et explication d'un type de contenu sensible.</summary>
+        private static (string Glyph, string Label, string Hint) Risk(Sensitivity s) => s switch
+        {
+            Sensitivity.AiProvenance => ("\uE945", L.T("IA et certificat d'origine"), L.T("Mention « généré par IA », outil et prompt utilisés, certificat d'origine C2PA (Content Credentials).")),
+            Sensitivity.Location => ("\uE707", L.T("Position GPS"), L.T("Lieu exact de la prise de vue (GPS, ville, pays).")),
+            Sensitivity.Personal => ("\uE77B", L.T("Données personnelles"), L.T("Auteur, propriétaire, copyright, numéros de série.")),
+            Sensitivity.Thumbnail => ("\uE8B9", L.T("Miniature intégrée"), L.T("Peut montrer l'image avant recadrage ou floutage.")),
+            Sensitivity.Device => ("\uE722", L.T("Appareil et logiciel"), L.T("Marque, modèle, objectif, logiciel, notes du fabricant.")),
+            Sensitivity.Date => ("\uE787", L.T("Dates"), L.T("Date et heure de prise de vue ou de modification.")),
+            _ => ("\uE9D9", L.T("Données techniques"), L.T("Dimensions, exposition, couleurs : sans risque particulier.")),
+        };
+
         private void SetState(string text, string fg, string bg)
         {
             StateText.Text = text;
@@ -189,12 +283,12 @@ namespace ExifFeather.App.Controls
             Func<TagRow, bool> keep = f switch
             {
                 1 => r => r.Tag.IsSensitive,
-                2 => r => r.Tag.Sensitivity == Sensitivity.CanReidentify,
-                3 => r => r.Tag.Sensitivity == Sensitivity.RevealsHome,
-                4 => r => r.Tag.Sensitivity == Sensitivity.DescribesPeople,
+                2 => r => r.Tag.Sensitivity == Sensitivity.Device,
+                3 => r => r.Tag.Sensitivity == Sensitivity.Location,
+                4 => r => r.Tag.Sensitivity == Sensitivity.Personal,
                 5 => r => r.Tag.Sensitivity == Sensitivity.Technical,
-                6 => r => r.Tag.Sensitivity == Sensitivity.HistoryTrace,
-                7 => r => r.Tag.Sensitivity == Sensitivity.None,
+                6 => r => r.Tag.Sensitivity is Sensitivity.Date or Sensitivity.Thumbnail,
+                7 => r => r.Tag.Sensitivity == Sensitivity.Technical,
                 8 => r => r.Tag.IsAi,
                 _ => _ => true,
             };
