@@ -1,3 +1,4 @@
+using System.Xml.Linq;
 using ExifFeather.Core.Localization;
 using ExifFeather.Core.Metadata;
 
@@ -27,6 +28,23 @@ public class LocalizationTests : IDisposable
         static string[] Names(string s) => System.Text.RegularExpressions.Regex.Matches(s, @"\{[a-z]+\}")
             .Select(m => m.Value).Order().ToArray();
         Assert.All(Strings.En, kv => Assert.Equal(Names(kv.Key), Names(kv.Value)));
+    }
+
+    [Fact]
+    public void Every_text_the_app_xaml_passes_to_Tr_has_an_english_entry()
+    {
+        var root = new DirectoryInfo(AppContext.BaseDirectory);
+        while (root is not null && !Directory.Exists(Path.Combine(root.FullName, "001_ExifFeather"))) root = root.Parent;
+        Assert.NotNull(root);
+        XNamespace services = "using:ExifFeather.App.Services";
+
+        var texts = Directory.EnumerateFiles(Path.Combine(root.FullName, "001_ExifFeather"), "*.xaml", SearchOption.AllDirectories)
+            .SelectMany(f => XDocument.Load(f).Descendants().Attributes())
+            .Where(a => a.Name.Namespace == services && a.Name.LocalName.StartsWith("Tr."))
+            .Select(a => a.Value).Distinct().ToList();
+
+        Assert.Contains("Tout nettoyer", texts);
+        Assert.All(texts, t => Assert.True(Strings.En.TryGetValue(t, out var en) && en.Length > 0, $"No English entry for «{t}»"));
     }
 
     [Fact]
