@@ -1,4 +1,6 @@
 using System;
+using System.Threading;
+using System.Threading.Tasks;
 using ExifFeather.App.Services;
 using ExifFeather.Core.Licensing;
 using ExifFeather.Core.Localization;
@@ -91,19 +93,8 @@ public sealed partial class LicensePage : Page
     /// <summary>The activation page returns to the shell after activating or continuing.</summary>
     private void EnterSerial_Click(object sender, RoutedEventArgs e) => App.MainWindow?.GoTo(typeof(ActivationPage));
 
-    private async void Refresh_Click(object sender, RoutedEventArgs e)
-    {
-        SetBusy(true);
-        LicenseResult result = await AppServices.License.RevalidateAsync();
-        SetBusy(false);
-        AppServices.Log($"Actualisation de la licence : {result.Code}");
-        if (result.Ok)
-            Show(InfoBarSeverity.Success, L.T("Licence à jour."));
-        else
-            Show(result.IsNetworkError ? InfoBarSeverity.Warning : InfoBarSeverity.Error, result.Message);
-        // The notice is set after Changed was raised, so the view is refreshed once more here.
-        UpdateView();
-    }
+    private async void Refresh_Click(object sender, RoutedEventArgs e) =>
+        await RunAsync(AppServices.License.RevalidateAsync, "Actualisation de la licence", L.T("Licence à jour."));
 
     private async void Deactivate_Click(object sender, RoutedEventArgs e)
     {
@@ -118,14 +109,25 @@ public sealed partial class LicensePage : Page
         };
         if (await confirm.ShowAsync() != ContentDialogResult.Primary) return;
 
+        await RunAsync(AppServices.License.DeactivateAsync, "Désactivation",
+            L.T("Cet ordinateur a été désactivé. La formule gratuite s'applique."));
+    }
+
+    /// <summary>
+    /// Runs a licence request with the buttons disabled, then shows its outcome: network errors as
+    /// a warning, since they may pass on a retry.
+    /// </summary>
+    private async Task RunAsync(Func<CancellationToken, Task<LicenseResult>> request, string logLabel, string success)
+    {
         SetBusy(true);
-        LicenseResult result = await AppServices.License.DeactivateAsync();
+        LicenseResult result = await request(CancellationToken.None);
         SetBusy(false);
-        AppServices.Log($"Désactivation : {result.Code}");
+        AppServices.Log($"{logLabel} : {result.Code}");
         if (result.Ok)
-            Show(InfoBarSeverity.Success, L.T("Cet ordinateur a été désactivé. La formule gratuite s'applique."));
+            Show(InfoBarSeverity.Success, success);
         else
             Show(result.IsNetworkError ? InfoBarSeverity.Warning : InfoBarSeverity.Error, result.Message);
+        // A notice may be set after Changed was raised, so the view is refreshed once more here.
         UpdateView();
     }
 
