@@ -140,9 +140,9 @@ public sealed class ExifToolEngine : IDisposable
             // If the 5-second wait timed out, this copy may lack the command's last stderr lines.
             List<string> stderrCopy;
             lock (_errLock) stderrCopy = _stderr.ToList();
-            // Only lines starting with Error or Warning are returned; other stderr lines are
-            // dropped.
-            var errors = stderrCopy.Where(l => l.StartsWith("Error", StringComparison.OrdinalIgnoreCase)).ToList();
+            // Lines starting with Warning are warnings and every other non-blank line is an error,
+            // since some refusals, such as "Can't write QTIF files", carry no "Error" prefix.
+            var errors = stderrCopy.Where(l => l.Trim().Length > 0 && !l.StartsWith("Warning", StringComparison.OrdinalIgnoreCase)).ToList();
             var warnings = stderrCopy.Where(l => l.StartsWith("Warning", StringComparison.OrdinalIgnoreCase)).ToList();
 
             return new ExecResult(output.ToString(), errors, warnings);

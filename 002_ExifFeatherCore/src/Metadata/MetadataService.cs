@@ -556,8 +556,10 @@ public sealed class MetadataService : IDisposable
             || e.Contains("Unknown file type", StringComparison.OrdinalIgnoreCase)
             || e.Contains("File format error", StringComparison.OrdinalIgnoreCase))
             return L.T("Fichier image invalide ou endommagé.");
-        if (e.Contains("Writing of", StringComparison.OrdinalIgnoreCase)
-            && e.Contains("not supported", StringComparison.OrdinalIgnoreCase))
+        // "Writing of JXR files is not yet supported", or "Can't write QTIF files" with "-o".
+        if ((e.Contains("Writing of", StringComparison.OrdinalIgnoreCase)
+             && e.Contains("supported", StringComparison.OrdinalIgnoreCase))
+            || e.StartsWith("Can't write", StringComparison.OrdinalIgnoreCase))
             return L.T("L'écriture de ce format n'est pas prise en charge.");
         if (e.Contains("Error opening", StringComparison.OrdinalIgnoreCase)
             || e.Contains("Error renaming", StringComparison.OrdinalIgnoreCase))

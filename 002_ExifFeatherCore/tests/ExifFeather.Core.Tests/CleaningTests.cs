@@ -103,6 +103,23 @@ public class CleaningTests
     }
 
     [Fact]
+    public async Task Writing_a_format_the_tool_only_reads_fails_with_the_translated_message()
+    {
+        using var files = new TestFiles();
+        var path = Path.Combine(files.Folder, "image.qtif");
+        File.WriteAllBytes(path, [0, 0, 0, 8, (byte)'i', (byte)'d', (byte)'s', (byte)'c']);
+
+        foreach (var mode in new[] { OutputMode.CopyWithSuffix, OutputMode.Overwrite })
+        {
+            var result = await files.Service.ProcessAsync(path, All, null, new OutputOptions { Mode = mode });
+
+            Assert.False(result.Success, mode.ToString());
+            Assert.Equal("L'écriture de ce format n'est pas prise en charge.", result.Message);
+        }
+        Assert.Single(Directory.GetFiles(files.Folder));
+    }
+
+    [Fact]
     public async Task No_option_at_all_reports_no_action()
     {
         using var files = new TestFiles();
