@@ -470,7 +470,9 @@ public sealed class MetadataService : IDisposable
 
         if (output.PreserveFileDate) opts.Add("-P");
 
-        string target = path;
+        // "written" is the name handed to the tool, which differs from target when OutputArg picks a
+        // temporary one.
+        string target = path, written = path;
         switch (output.Mode)
         {
             case OutputMode.Overwrite:
@@ -479,8 +481,7 @@ public sealed class MetadataService : IDisposable
             case OutputMode.CopyWithSuffix:
                 target = UniquePath(Path.Combine(Path.GetDirectoryName(path)!,
                     Path.GetFileNameWithoutExtension(path) + SafeSuffix(output.Suffix) + Path.GetExtension(path)));
-                // OutputArg doubles "%" because the tool treats % in "-o" names as a format code.
-                opts.Add("-o"); opts.Add(OutputArg(target));
+                opts.Add("-o"); opts.Add(written = OutputArg(target));
                 break;
             case OutputMode.Folder:
                 if (string.IsNullOrEmpty(output.Folder))
@@ -489,7 +490,7 @@ public sealed class MetadataService : IDisposable
                 // Folder mode keeps the file name; an existing file of the same name gets " (2)",
                 // " (3)", ….
                 target = UniquePath(Path.Combine(output.Folder, Path.GetFileName(path)));
-                opts.Add("-o"); opts.Add(OutputArg(target));
+                opts.Add("-o"); opts.Add(written = OutputArg(target));
                 break;
         }
         opts.Add(path);
@@ -499,6 +500,7 @@ public sealed class MetadataService : IDisposable
             var res = await _engine.ExecuteAsync(opts, ct).ConfigureAwait(false);
             if (res.Errors.Count > 0)
                 return new ProcessResult(path, false, TranslateError(res.Errors[0]), null, false);
+            if (written != target && File.Exists(written)) File.Move(written, target);
 
             // Success is read from the tool's summary text; "0 image files updated" alone does not
             // count as a change, while any "created" does.
@@ -524,7 +526,13 @@ public sealed class MetadataService : IDisposable
         }
     }
 
-    public static string OutputArg(string path) => path.Replace("%", "%%");
+    /// <summary>
+    /// The tool reads "%" in "-o" names as format codes ("%d", "%f", "%c"…) and has no escape for
+    /// it, so a name holding "%" is written under a temporary name, moved into place afterwards.
+    /// </summary>
+    public static string OutputArg(string path) => path.Contains('%')
+        ? Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + Path.GetExtension(path))
+        : path;
 
     private static string SafeSuffix(string s)
     {

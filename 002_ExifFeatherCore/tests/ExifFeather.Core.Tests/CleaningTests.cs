@@ -103,6 +103,21 @@ public class CleaningTests
     }
 
     [Fact]
+    public async Task A_name_holding_percent_signs_gets_its_copy_under_that_name()
+    {
+        using var files = new TestFiles();
+        // "%20d" and "%2C" are what the tool's "-o" reads as format codes (directory, copy number).
+        var path = await files.TaggedJpeg("plage%20de%2Cnuit 100%.jpg");
+
+        var result = await files.Service.ProcessAsync(path, All, null, new OutputOptions());
+
+        Assert.True(result.Success, result.Message);
+        Assert.Equal(Path.Combine(files.Folder, "plage%20de%2Cnuit 100%_clean.jpg"), result.OutputPath);
+        Assert.Null((await files.Service.ReadAsync(result.OutputPath!)).Get("Artist"));
+        Assert.Equal(2, Directory.GetFiles(files.Folder).Length);
+    }
+
+    [Fact]
     public async Task Writing_a_format_the_tool_only_reads_fails_with_the_translated_message()
     {
         using var files = new TestFiles();
