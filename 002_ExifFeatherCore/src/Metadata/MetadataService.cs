@@ -507,9 +507,11 @@ public sealed class MetadataService : IDisposable
             bool changed = res.Output.Contains("updated", StringComparison.OrdinalIgnoreCase)
                            && !res.Output.Contains("0 image files updated")
                            || res.Output.Contains("created", StringComparison.OrdinalIgnoreCase);
-            if (!changed && res.Output.Contains("unchanged", StringComparison.OrdinalIgnoreCase))
+            // With "-o", a file with nothing to change is still written, and reported "copied".
+            bool copied = res.Output.Contains("copied", StringComparison.OrdinalIgnoreCase);
+            if (!changed && (copied || res.Output.Contains("unchanged", StringComparison.OrdinalIgnoreCase)))
                 return new ProcessResult(path, true, L.T("Aucune métadonnée concernée : fichier inchangé."),
-                    output.Mode == OutputMode.Overwrite ? path : null, true);
+                    output.Mode == OutputMode.Overwrite || copied ? target : null, true);
 
             string extra = output.Mode == OutputMode.Overwrite ? L.T("Fichier mis à jour.") : L.T("Copie créée.");
             if (category == FormatCategory.Document

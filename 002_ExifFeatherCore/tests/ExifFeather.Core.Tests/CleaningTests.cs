@@ -100,6 +100,13 @@ public class CleaningTests
         Assert.Equal(path, result.OutputPath);
         Assert.Equal("Aucune métadonnée concernée : fichier inchangé.", result.Message);
         Assert.Single(Directory.GetFiles(files.Folder));
+
+        // In copy mode the tool still writes the copy, and reports it "copied".
+        var copy = await files.Service.ProcessAsync(path, new CleanOptions { RemoveGps = true }, null, new OutputOptions());
+
+        Assert.True(copy.Unchanged, copy.Message);
+        Assert.Equal(Path.Combine(files.Folder, "photo_clean.jpg"), copy.OutputPath);
+        Assert.True(File.Exists(copy.OutputPath));
     }
 
     [Fact]
