@@ -33,12 +33,13 @@ public class LocalizationTests : IDisposable
     [Fact]
     public void Every_text_the_app_xaml_passes_to_Tr_has_an_english_entry()
     {
+        var app = Path.Combine("src", "ExifFeather", "App");
         var root = new DirectoryInfo(AppContext.BaseDirectory);
-        while (root is not null && !Directory.Exists(Path.Combine(root.FullName, "001_ExifFeather"))) root = root.Parent;
+        while (root is not null && !Directory.Exists(Path.Combine(root.FullName, app))) root = root.Parent;
         Assert.NotNull(root);
         XNamespace services = "using:ExifFeather.App.Services";
 
-        var texts = Directory.EnumerateFiles(Path.Combine(root.FullName, "001_ExifFeather"), "*.xaml", SearchOption.AllDirectories)
+        var texts = Directory.EnumerateFiles(Path.Combine(root.FullName, app), "*.xaml", SearchOption.AllDirectories)
             .SelectMany(f => XDocument.Load(f).Descendants().Attributes())
             .Where(a => a.Name.Namespace == services && a.Name.LocalName.StartsWith("Tr."))
             .Select(a => a.Value).Distinct().ToList();
