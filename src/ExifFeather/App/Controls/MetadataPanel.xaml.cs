@@ -32,7 +32,7 @@ namespace ExifFeather.App.Controls
         private bool _settingVersion;
         private bool _windowMode;
         private DispatcherTimer? _toastTimer;
-        List<TagRow> _tagRows = new List<TagRow>(), _infoRows = new List<TagRow>();
+        private List<TagRow> _tagRows = new(), _infoRows = new();
 
         public MetadataPanel() => InitializeComponent();
 
@@ -49,7 +49,7 @@ namespace ExifFeather.App.Controls
             {
                 _windowMode = value;
                 PreviewBox.Width = PreviewBox.Height = value ? 120 : 64;
-                PopOutButton.Visibility = value ? Microsoft.UI.Xaml.Visibility.Collapsed : Microsoft.UI.Xaml.Visibility.Visible;
+                PopOutButton.Visibility = value ? Visibility.Collapsed : Visibility.Visible;
             }
         }
 
@@ -70,11 +70,11 @@ namespace ExifFeather.App.Controls
             _version++;
             _item = null;
             _meta = null;
-            Header.Visibility = TabsRow.Visibility = SummaryView.Visibility = AllView.Visibility = Microsoft.UI.Xaml.Visibility.Collapsed;
-            Loading.Visibility = Microsoft.UI.Xaml.Visibility.Collapsed;
+            Header.Visibility = TabsRow.Visibility = SummaryView.Visibility = AllView.Visibility = Visibility.Collapsed;
+            LoadingBar.Visibility = Visibility.Collapsed;
             EmptyText.Text = text;
             EmptyGlyph.Glyph = glyph;
-            EmptyPanel.Visibility = Microsoft.UI.Xaml.Visibility.Visible;
+            EmptyPanel.Visibility = Visibility.Visible;
         }
 
         /// <summary>
@@ -99,8 +99,8 @@ namespace ExifFeather.App.Controls
             // The original is read when asked for or when no cleaned copy exists; otherwise the
             // cleaned file at CurrentPath is shown.
             string path = showOriginal || !item.HasCleanCopy ? item.Path : item.CurrentPath;
-            EmptyPanel.Visibility = Microsoft.UI.Xaml.Visibility.Collapsed;
-            Header.Visibility = TabsRow.Visibility = Microsoft.UI.Xaml.Visibility.Visible;
+            EmptyPanel.Visibility = Visibility.Collapsed;
+            Header.Visibility = TabsRow.Visibility = Visibility.Visible;
 
             FileTitle.Text = Path.GetFileName(path);
             FileSubtitle.Text = item.Extension;
@@ -109,14 +109,14 @@ namespace ExifFeather.App.Controls
             // Setting SelectedIndex raises VersionCombo_SelectionChanged; the flag keeps that
             // handler from calling ShowAsync again and looping.
             _settingVersion = true;
-            VersionCombo.Visibility = item.HasCleanCopy ? Microsoft.UI.Xaml.Visibility.Visible : Microsoft.UI.Xaml.Visibility.Collapsed;
+            VersionCombo.Visibility = item.HasCleanCopy ? Visibility.Visible : Visibility.Collapsed;
             // Index 0 is the cleaned version and index 1 the original, matching the item order in
             // the XAML.
             VersionCombo.SelectedIndex = showOriginal ? 1 : 0;
             _settingVersion = false;
 
             SetState(L.T("Lecture…"), "MutedBrush", "NeutralBgBrush");
-            Loading.Visibility = Microsoft.UI.Xaml.Visibility.Visible;
+            LoadingBar.Visibility = Visibility.Visible;
 
             ImageMetadata meta;
             // A read failure still renders: an empty tag list carries the message in Error, so the
@@ -126,7 +126,7 @@ namespace ExifFeather.App.Controls
             // Checked after the read, before anything is stored, so a slow read of an older
             // selection cannot replace _meta or the cached scan.
             if (version != _version) return;
-            Loading.Visibility = Microsoft.UI.Xaml.Visibility.Collapsed;
+            LoadingBar.Visibility = Visibility.Collapsed;
 
             _meta = meta;
             // L'analyse n'est mise en cache que pour la version courante du fichier.
@@ -173,7 +173,7 @@ namespace ExifFeather.App.Controls
             Fill(AiSection, AiList, ai);
 
             var gps = meta.Location;
-            GpsSection.Visibility = gps is null ? Microsoft.UI.Xaml.Visibility.Collapsed : Microsoft.UI.Xaml.Visibility.Visible;
+            GpsSection.Visibility = gps is null ? Visibility.Collapsed : Visibility.Visible;
             if (gps is { } point)
                 GpsText.Text = point.Altitude is double alt
                     ? point.Decimal + Environment.NewLine + L.T("Altitude : {a} m", ("a", Math.Round(alt, 1)))
@@ -214,7 +214,7 @@ namespace ExifFeather.App.Controls
         private static void Fill(FrameworkElement section, ItemsRepeater list, List<InfoRow> rows)
         {
             list.ItemsSource = rows;
-            section.Visibility = rows.Count > 0 ? Microsoft.UI.Xaml.Visibility.Visible : Microsoft.UI.Xaml.Visibility.Collapsed;
+            section.Visibility = rows.Count > 0 ? Visibility.Visible : Visibility.Collapsed;
         }
 
         /// <summary>Icône, libellé et explication d'un type de contenu sensible.</summary>
@@ -253,10 +253,10 @@ namespace ExifFeather.App.Controls
         {
             // Selection changes can fire before any image is shown or while a message is
             // displayed; views stay hidden then.
-            if (_item == null || Header.Visibility != Microsoft.UI.Xaml.Visibility.Visible) return;
+            if (_item == null || Header.Visibility != Visibility.Visible) return;
             bool all = Tabs.SelectedItem == TabAll;
-            SummaryView.Visibility = all ? Microsoft.UI.Xaml.Visibility.Collapsed : Microsoft.UI.Xaml.Visibility.Visible;
-            AllView.Visibility = all ? Microsoft.UI.Xaml.Visibility.Visible : Microsoft.UI.Xaml.Visibility.Collapsed;
+            SummaryView.Visibility = all ? Visibility.Collapsed : Visibility.Visible;
+            AllView.Visibility = all ? Visibility.Visible : Visibility.Collapsed;
         }
 
         /// <summary>Bascule l'affichage sur l'onglet « Tout voir » (détail de toutes les métadonnées).</summary>
@@ -308,7 +308,7 @@ namespace ExifFeather.App.Controls
             ResultCount.Text = rows.Count == source.Count
                 ? L.T("{n} balise(s)", ("n", rows.Count))
                 : L.T("{n} sur {t}", ("n", rows.Count), ("t", source.Count));
-            NoMatchText.Visibility = rows.Count == 0 ? Microsoft.UI.Xaml.Visibility.Visible : Microsoft.UI.Xaml.Visibility.Collapsed;
+            NoMatchText.Visibility = rows.Count == 0 ? Visibility.Visible : Visibility.Collapsed;
         }
 
         private void Copy_Click(object sender, RoutedEventArgs e) => CopySelection();
@@ -320,7 +320,7 @@ namespace ExifFeather.App.Controls
 
         private void CopySelection()
         {
-            if (TagList.SelectedItem is TagRow row) { SetClipboard(row.CopyText); Toast(ExifFeather.Core.Localization.L.T("Ligne copiée.")); }
+            if (TagList.SelectedItem is TagRow row) { SetClipboard(row.CopyText); Toast(L.T("Ligne copiée.")); }
             else
             {
                 // With no selected row, every row currently shown after filtering is copied, one
@@ -328,7 +328,7 @@ namespace ExifFeather.App.Controls
                 var rows = (TagList.ItemsSource as ICollectionView)?.OfType<TagRow>().ToList() ?? new List<TagRow>();
                 if (rows.Count == 0) return;
                 SetClipboard(string.Join(Environment.NewLine, rows.Select(x => x.CopyText)));
-                Toast(ExifFeather.Core.Localization.L.T("{n} ligne(s) copiée(s).", ("n", rows.Count)));
+                Toast(L.T("{n} ligne(s) copiée(s).", ("n", rows.Count)));
             }
         }
 
@@ -336,7 +336,7 @@ namespace ExifFeather.App.Controls
         {
             if (_meta == null) return;
             SetClipboard(MetadataExport.ToText(_meta, true));
-            Toast(ExifFeather.Core.Localization.L.T("Métadonnées copiées dans le presse-papiers."));
+            Toast(L.T("Métadonnées copiées dans le presse-papiers."));
         }
 
         private async void Export_Click(object sender, RoutedEventArgs e)
@@ -377,16 +377,16 @@ namespace ExifFeather.App.Controls
                 };
                 // BOM pour le texte et le CSV ; JSON reste sans BOM.
                 await File.WriteAllTextAsync(file.Path, content, new UTF8Encoding(encoderShouldEmitUTF8Identifier: bom));
-                Toast(ExifFeather.Core.Localization.L.T("Exporté : {f}", ("f", file.Name)));
+                Toast(L.T("Exporté : {f}", ("f", file.Name)));
             }
-            catch (Exception ex) { AppServices.Log($"Export des métadonnées : {ex.Message}"); Toast(ExifFeather.Core.Localization.L.T("Export impossible : {err}", ("err", ex.Message)), InfoBarSeverity.Error); }
+            catch (Exception ex) { AppServices.Log($"Export des métadonnées : {ex.Message}"); Toast(L.T("Export impossible : {err}", ("err", ex.Message)), InfoBarSeverity.Error); }
         }
 
         private void CopyGps_Click(object sender, RoutedEventArgs e)
         {
             if (_meta?.Location is not { } g) return;
             SetClipboard(g.Decimal);
-            Toast(ExifFeather.Core.Localization.L.T("Coordonnées copiées."));
+            Toast(L.T("Coordonnées copiées."));
         }
 
         private async void Map_Click(object sender, RoutedEventArgs e)
@@ -446,8 +446,8 @@ namespace ExifFeather.App.Controls
         /// <summary>
         /// Pairs with a blank value are dropped, so sections only list fields that exist.
         /// </summary>
-        private static List<InfoRow> Rows(params (string, string)[] rows) =>
-            rows.Where(r => !string.IsNullOrWhiteSpace(r.Item2)).Select(r => new InfoRow(r.Item1, r.Item2.Trim())).ToList();
+        private static List<InfoRow> Rows(params (string Label, string Value)[] rows) =>
+            rows.Where(r => !string.IsNullOrWhiteSpace(r.Value)).Select(r => new InfoRow(r.Label, r.Value.Trim())).ToList();
 
         private static string? Join(string sep, params string?[] parts)
         {
