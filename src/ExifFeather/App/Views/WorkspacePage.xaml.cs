@@ -72,7 +72,7 @@ namespace ExifFeather.App.Views
         /// The license event may fire off the UI thread, so the UI update is marshalled through the
         /// dispatcher.
         /// </summary>
-        private void OnLicenseChanged(object sender, EventArgs e)
+        private void OnLicenseChanged(object? sender, EventArgs e)
         {
             DispatcherQueue.TryEnqueue(UpdateLicenseUi);
         }
@@ -397,7 +397,7 @@ namespace ExifFeather.App.Views
                         // The results are looked up by full path, so CurrentPath is normalized the
                         // same way. A path that cannot be normalized is used as is, and a lookup
                         // miss marks that item failed.
-                        if (results.TryGetValue(FullPath(item.CurrentPath), out ImageMetadata metadata))
+                        if (results.TryGetValue(FullPath(item.CurrentPath), out ImageMetadata? metadata))
                         {
                             item.Scan = MetadataScan.From(metadata);
                         }
@@ -614,7 +614,7 @@ namespace ExifFeather.App.Views
             var dialog = new EditDialog { XamlRoot = XamlRoot };
             if (await dialog.ShowAsync() == ContentDialogResult.Primary)
             {
-                EditOptions edit = dialog.Result;
+                EditOptions? edit = dialog.Result;
                 if (edit != null && !edit.IsEmpty)
                 {
                     await RunAsync(null, edit);
@@ -622,7 +622,7 @@ namespace ExifFeather.App.Views
             }
         }
 
-        private async Task RunAsync(CleanOptions clean, EditOptions edit)
+        private async Task RunAsync(CleanOptions? clean, EditOptions? edit)
         {
             if (_busy)
             {
