@@ -152,7 +152,7 @@ internal static class WindowSizer
         }
         else
         {
-            root.Background = (Microsoft.UI.Xaml.Media.Brush)Microsoft.UI.Xaml.Application.Current.Resources["WindowBgBrush"];
+            root.Background = (Brush)Application.Current.Resources["WindowBgBrush"];
         }
     }
 }

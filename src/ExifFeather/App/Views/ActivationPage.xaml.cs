@@ -27,9 +27,9 @@ public sealed partial class ActivationPage : Page
             Show(InfoBarSeverity.Warning, message);
         }
 
-        if (AppServices.License.Serial is { } enregistre)
+        if (AppServices.License.Serial is { } serial)
         {
-            SerialBox.Text = enregistre;
+            SerialBox.Text = serial;
         }
 
         // CGV 2026-10-18 : coche pré-remplie si déjà acceptées à cette version.

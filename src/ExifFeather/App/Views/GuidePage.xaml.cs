@@ -1,5 +1,6 @@
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Media;
 using System.Linq;
 using ExifFeather.Core.Localization;
 using ExifFeather.Core.Metadata;
@@ -29,7 +30,7 @@ public sealed partial class GuidePage : Page
     /// L.Culture. It is evaluated once per page instance, from the constructor, and text built here
     /// is not rebuilt later by this page.
     /// </summary>
-    private static Section[] Content() =>
+    private static Section[] GuideSections() =>
     [
         new Section("\uE72E", "GreenBrush", L.T("Comment fonctionne Exif Feather"),
             L.T("Exif Feather lit et réécrit les métadonnées directement dans vos fichiers, sur votre ordinateur, grâce au moteur ExifTool intégré à l'application."),
@@ -90,7 +91,7 @@ public sealed partial class GuidePage : Page
     {
         // Sections appear in the order of the array, one card each; a section with an empty Points
         // array still gets a card with only its header and intro.
-        foreach (var section in Content())
+        foreach (var section in GuideSections())
         {
             var inner = new StackPanel { Spacing = 8 };
 
@@ -127,7 +128,7 @@ public sealed partial class GuidePage : Page
                     Glyph = "\uE73E", // CheckMark, a real checklist style bullet
                     FontSize = 12,
                     Foreground = Res(section.Brush),
-                    Margin = new Microsoft.UI.Xaml.Thickness(0, 4, 0, 0),
+                    Margin = new Thickness(0, 4, 0, 0),
                 };
                 grid.Children.Add(bullet);
 
@@ -207,8 +208,8 @@ public sealed partial class GuidePage : Page
     /// The lookup throws if the key is missing from Application.Current.Resources, and the cast
     /// fails if the resource is not a Brush.
     /// </summary>
-    private static Microsoft.UI.Xaml.Media.Brush Res(string key) =>
-        (Microsoft.UI.Xaml.Media.Brush)Application.Current.Resources[key];
+    private static Brush Res(string key) =>
+        (Brush)Application.Current.Resources[key];
 
     /// <summary>
     /// Brush holds a resource key rather than a Brush object, so the content table stays plain data

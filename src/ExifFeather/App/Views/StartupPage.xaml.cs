@@ -3,6 +3,7 @@ using ExifFeather.Core.Localization;
 using ExifFeather.Core.Licensing;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Navigation;
 
 namespace ExifFeather.App.Views;
 
@@ -17,13 +18,13 @@ public sealed partial class StartupPage : Page
     /// Runs the local check first and goes online only when it fails, so a valid token starts
     /// without network.
     /// </summary>
-    protected override async void OnNavigatedTo(Microsoft.UI.Xaml.Navigation.NavigationEventArgs e)
+    protected override async void OnNavigatedTo(NavigationEventArgs e)
     {
         base.OnNavigatedTo(e);
 
         StatusText.Text = L.T("Vérification de la licence sur cet ordinateur…");
         // The local check runs on the thread pool to keep the progress ring responsive.
-        var check = await System.Threading.Tasks.Task.Run(() => AppServices.License.CheckLocal());
+        var check = await Task.Run(() => AppServices.License.CheckLocal());
         AppServices.Log($"Démarrage : licence {check}");
 
         if (check == TokenCheck.Valid)
@@ -38,7 +39,7 @@ public sealed partial class StartupPage : Page
     /// <summary>
     /// Also used by Retry, so it resets the ring, actions and error bar before each attempt.
     /// </summary>
-    private async System.Threading.Tasks.Task RevalidateAsync()
+    private async Task RevalidateAsync()
     {
         Ring.IsActive = true;
         Ring.Visibility = Visibility.Visible;
