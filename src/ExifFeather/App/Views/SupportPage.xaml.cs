@@ -4,9 +4,11 @@ using System.Threading.Tasks;
 using ExifFeather.App.Services;
 using ExifFeather.Core.Licensing;
 using ExifFeather.Core.Localization;
+using ExifFeather.Core.Metadata;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Navigation;
+using Windows.ApplicationModel.DataTransfer;
 using Application = Microsoft.UI.Xaml.Application;
 
 namespace ExifFeather.App.Views;
@@ -25,8 +27,8 @@ public sealed partial class SupportPage : Page
     protected override void OnNavigatedTo(NavigationEventArgs e)
     {
         base.OnNavigatedTo(e);
-        SupportMailText.Text = "support@exiffeather.example";
-        PrivacyMailText.Text = "privacy@exiffeather.example";
+        SupportMailText.Text = LicenseConfig.SupportEmail;
+        PrivacyMailText.Text = LicenseConfig.PrivacyEmail;
         VersionText.Text = L.T("Version {v}", ("v", AppServices.AppVersion));
         CopyrightText.Text = L.T("© {year} {author} — tous droits réservés. Création {author}.",
             ("year", DateTime.Now.Year), ("author", "Nadia Mercier"));
@@ -42,8 +44,8 @@ public sealed partial class SupportPage : Page
         // This produces one line per category with extensions listed without the dot and in upper
         // case. For example, ".jpg" and ".png" become "JPG, PNG".
         FormatsText.Text = string.Join(Environment.NewLine,
-            ExifFeather.Core.Metadata.MediaFormats.All.GroupBy(f => f.Category)
-                .Select(g => ExifFeather.Core.Metadata.MediaFormats.CategoryLabel(g.Key) + " : " +
+            MediaFormats.All.GroupBy(f => f.Category)
+                .Select(g => MediaFormats.CategoryLabel(g.Key) + " : " +
                              string.Join(", ", g.SelectMany(f => f.Extensions).Select(v => v.TrimStart('.').ToUpperInvariant()))));
 
         // The flag must be set before SelectedIndex changes, because that assignment raises
@@ -108,12 +110,12 @@ public sealed partial class SupportPage : Page
         => await Open(LicenseConfig.ContactUrl(AppServices.AppVersion));
 
     private async void Mail_Click(object sender, RoutedEventArgs e)
-        => await Open("mailto:support@exiffeather.example?subject=" +
+        => await Open($"mailto:{LicenseConfig.SupportEmail}?subject=" +
                       Uri.EscapeDataString(L.T("Exif Feather {v} — demande de support",
                           ("v", AppServices.AppVersion))));
 
     private async void PrivacyMail_Click(object sender, RoutedEventArgs e)
-        => await Open("mailto:privacy@exiffeather.example?subject=" +
+        => await Open($"mailto:{LicenseConfig.PrivacyEmail}?subject=" +
                       Uri.EscapeDataString(L.T("Exif Feather — demande RGPD")));
     private async void Faq_Click(object sender, RoutedEventArgs e) => await Open(LicenseConfig.FaqUrl);
     private async void Privacy_Click(object sender, RoutedEventArgs e)
@@ -126,16 +128,16 @@ public sealed partial class SupportPage : Page
 
     private async void Legal_Click(object sender, RoutedEventArgs e)
         => await Open(LicenseConfig.LegalNoticeUrl);
-    private async void Site_Click(object sender, RoutedEventArgs e) => await Open("https://exiffeather.example");
+    private async void Site_Click(object sender, RoutedEventArgs e) => await Open(LicenseConfig.BaseUrl);
     private async void ExifTool_Click(object sender, RoutedEventArgs e) => await Open("https://exiftool.org");
 
     private void CopyDiag_Click(object sender, RoutedEventArgs e)
     {
         // The package copies the diagnostics exactly as displayed, including any text built
         // earlier in OnNavigatedTo.
-        var package = new Windows.ApplicationModel.DataTransfer.DataPackage();
+        var package = new DataPackage();
         package.SetText(DiagText.Text);
-        Windows.ApplicationModel.DataTransfer.Clipboard.SetContent(package);
+        Clipboard.SetContent(package);
         Show(InfoBarSeverity.Success, L.T("Informations techniques copiées dans le presse-papiers."));
     }
 
