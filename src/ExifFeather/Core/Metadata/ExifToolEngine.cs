@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using System.Text;
+using ExifFeather.Core.Localization;
 
 namespace ExifFeather.Core.Metadata;
 
@@ -36,7 +37,7 @@ public sealed class ExifToolEngine : IDisposable
     {
         if (_process is { HasExited: false }) return;
         if (!IsAvailable)
-            throw new FileNotFoundException(ExifFeather.Core.Localization.L.T("Le moteur ExifTool est introuvable. Réinstallez l'application."), _exePath);
+            throw new FileNotFoundException(L.T("Le moteur ExifTool est introuvable. Réinstallez l'application."), _exePath);
 
         var psi = new ProcessStartInfo
         {
@@ -130,7 +131,7 @@ public sealed class ExifToolEngine : IDisposable
             while (true)
             {
                 var line = await _process!.StandardOutput.ReadLineAsync(ct).ConfigureAwait(false);
-                if (line is null) throw new IOException(ExifFeather.Core.Localization.L.T("Le moteur ExifTool s'est arrêté de façon inattendue."));
+                if (line is null) throw new IOException(L.T("Le moteur ExifTool s'est arrêté de façon inattendue."));
                 if (line.Trim() == outMarker) break;
                 output.AppendLine(line);
             }

@@ -6,9 +6,9 @@ public static class FileSizes
 {
     public static string Format(long bytes)
     {
-        var sizeUnits = new[] { "octets", "Ko", "Mo", "Go", "To" };
+        var frenchUnits = new[] { "octets", "Ko", "Mo", "Go", "To" };
         var englishUnits = new[] { "bytes", "KB", "MB", "GB", "TB" };
-        var units = L.IsEnglish ? englishUnits : sizeUnits;
+        var units = L.IsEnglish ? englishUnits : frenchUnits;
         if (bytes < 1024) return $"{bytes} {units[0]}";
         double v = bytes;
         int i = 0;

@@ -1,6 +1,3 @@
-using ExifFeather.Core.Licensing;
-using ExifFeather.Core.Localization;
-
 namespace ExifFeather.Core.Metadata;
 
 /// <summary>Catégories d'affichage dans le sélecteur de formats.</summary>

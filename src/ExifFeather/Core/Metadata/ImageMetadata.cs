@@ -1,6 +1,4 @@
-using ExifFeather.Core.Localization;
 using System.Globalization;
-using System.Text.RegularExpressions;
 
 namespace ExifFeather.Core.Metadata;
 

@@ -1,4 +1,6 @@
+using System.Globalization;
 using System.Text.Json;
+using System.Text.RegularExpressions;
 using ExifFeather.Core.Localization;
 
 namespace ExifFeather.Core.Metadata;
@@ -219,21 +221,21 @@ public sealed class MetadataService : IDisposable
         _ => ""
     };
 
-    private static readonly System.Text.RegularExpressions.Regex AiToolRx = new(
+    private static readonly Regex AiToolRx = new(
         @"\b(midjourney|dall[·\-\s]?e|stable[\s_-]?diffusion|sdxl|comfyui|automatic1111|invokeai|novelai|fooocus|firefly|imagen|gemini|chatgpt|openai|gpt-?4o|leonardo[\s.]?ai|ideogram|flux(\.1)?|runway(ml)?|sora|kling|pika|bing image creator|image creator|copilot|made with ai|ai[\s-]generated|generated (by|with) ai)\b",
-        System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Compiled | System.Text.RegularExpressions.RegexOptions.CultureInvariant);
+        RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.CultureInvariant);
 
     /// <summary>
     /// Matches the parameter block written by Stable Diffusion front ends, e.g. "Steps: 20,
     /// Sampler: Euler a"; Singleline lets ".*" run across lines.
     /// </summary>
-    private static readonly System.Text.RegularExpressions.Regex SdParamsRx = new(
+    private static readonly Regex SdParamsRx = new(
         @"Steps:\s*\d+.*(Sampler|CFG scale|Seed):",
-        System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Compiled | System.Text.RegularExpressions.RegexOptions.Singleline | System.Text.RegularExpressions.RegexOptions.CultureInvariant);
+        RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.CultureInvariant);
 
-    private static readonly System.Text.RegularExpressions.Regex AlgorithmicSourceRx = new(
+    private static readonly Regex AlgorithmicSourceRx = new(
         @"algorithmic|synthetic",
-        System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Compiled | System.Text.RegularExpressions.RegexOptions.CultureInvariant);
+        RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.CultureInvariant);
 
     private static readonly HashSet<string> AiPngText = new(StringComparer.OrdinalIgnoreCase)
         { "Parameters", "Prompt", "Workflow", "Invokeai_metadata", "Invokeai_graph", "Sd-metadata",
@@ -443,7 +445,7 @@ public sealed class MetadataService : IDisposable
             a.Add("-iptc:CodedCharacterSet=UTF8");
         if (o.SetDate is { } d)
         {
-            a.Add("-AllDates=" + d.ToString("yyyy:MM:dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
+            a.Add("-AllDates=" + d.ToString("yyyy:MM:dd HH:mm:ss", CultureInfo.InvariantCulture));
         }
         else if (o.ShiftDate is { } shift && shift != TimeSpan.Zero)
         {
